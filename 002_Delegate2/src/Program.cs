@@ -13,9 +13,7 @@ namespace Delegate2
 
         static decimal Square(int n)
         {
-            // The multiplication is done in int and only then widened to decimal, so it overflows
-            // silently above 46340.
-            return n * n;
+            return 1m * n * n;
         }
     }
 }
